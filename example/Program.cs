@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 
 namespace SitemapHelper.Example
 {
@@ -32,18 +33,15 @@ namespace SitemapHelper.Example
             area.Groups.Add(group);
 
             Console.WriteLine("Area " + area.Id);
-            foreach (LocalizedLabel title in area.Titles)
-                Console.WriteLine("  title [" + title.Lcid + "] " + title.Text);
+            PrintTitles(area.Titles, "  ");
             foreach (Group g in area.Groups)
             {
                 Console.WriteLine("  Group " + g.Id);
-                foreach (LocalizedLabel title in g.Titles)
-                    Console.WriteLine("    title [" + title.Lcid + "] " + title.Text);
+                PrintTitles(g.Titles, "    ");
                 foreach (SubArea s in g.Subarea)
                 {
                     Console.WriteLine("    SubArea " + s.Id + " (entity " + s.Entity + ")");
-                    foreach (LocalizedLabel title in s.Titles)
-                        Console.WriteLine("      title [" + title.Lcid + "] " + title.Text);
+                    PrintTitles(s.Titles, "      ");
                     foreach (PrivilegeNode privilege in s.Privileges)
                         Console.WriteLine("      privilege " + privilege.EntityName + ": " + privilege.Privileges);
                 }
@@ -51,6 +49,12 @@ namespace SitemapHelper.Example
 
             foreach (string id in new[] { "nav_accts", "nav accts" })
                 Console.WriteLine("'" + id + "' is " + (Utility.IsAlphaNumeric(id) ? "a valid id" : "not a valid id"));
+        }
+
+        private static void PrintTitles(ObservableCollection<LocalizedLabel> titles, string indent)
+        {
+            foreach (LocalizedLabel title in titles)
+                Console.WriteLine(indent + "title [" + title.Lcid + "] " + title.Text);
         }
     }
 }

@@ -96,7 +96,7 @@ namespace SitemapHelper.Tests
         {
             List<string> raised = new List<string>();
             node.PropertyChanged += (sender, e) => { Assert.Same(node, sender); raised.Add(e.PropertyName); };
-            var properties = node.GetType().GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite);
+            var properties = node.GetType().GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite).ToList();
             Assert.NotEmpty(properties);
 
             foreach (var property in properties)
