@@ -38,7 +38,7 @@ namespace SitemapHelper
         {
             // Accepts only ASCII letters, digits and underscore. The + means an empty string
             // returns false.
-            string syntax = "^[a-zA-Z0-9_]+$";
+            string syntax = @"^[a-zA-Z0-9_]+\z";
 
             if (Regex.IsMatch(input, syntax))
                 return true;

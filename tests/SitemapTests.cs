@@ -144,6 +144,7 @@ namespace SitemapHelper.Tests
             Assert.False(Utility.IsAlphaNumeric("nav accts"));
             Assert.False(Utility.IsAlphaNumeric("nav-accts!"));
             Assert.False(Utility.IsAlphaNumeric(""));
+            Assert.False(Utility.IsAlphaNumeric("nav_accts\n"));
         }
     }
 }
