@@ -12,10 +12,10 @@ namespace SitemapHelper
 
         private ObservableCollection<LocalizedLabel> _titles;
         private ObservableCollection<LocalizedLabel> _descriptions;
-        private ObservableCollection<PrivilegeNode> _privilegenode;
+        private ObservableCollection<PrivilegeNode> _privileges;
         private string _availableoffline;
         private string _checkextensionproperty;
-        private string __passparams;
+        private string _passparams;
         private string _client;
         private string _sku;
         private string _descriptionResourceId;
@@ -62,7 +62,7 @@ namespace SitemapHelper
         {
             _titles = new ObservableCollection<LocalizedLabel>();
             _descriptions = new ObservableCollection<LocalizedLabel>();
-            _privilegenode = new ObservableCollection<PrivilegeNode>();
+            _privileges = new ObservableCollection<PrivilegeNode>();
         }
         public void AddTitle(string title, int lcid)
         {
@@ -86,7 +86,7 @@ namespace SitemapHelper
             PrivilegeNode privillegenode = new PrivilegeNode();
             privillegenode.EntityName = entityName;
             privillegenode.Privileges = pTypes;
-            _privilegenode.Add(privillegenode);
+            _privileges.Add(privillegenode);
         }
         public ObservableCollection<LocalizedLabel> Titles { get { return _titles; } }
         public ObservableCollection<LocalizedLabel> Descriptions { get { return _descriptions; } }
@@ -94,7 +94,7 @@ namespace SitemapHelper
         /// Holds PrivilegeNode values, not references. An entry read from here is a copy, so
         /// changing one means replacing the item in the collection.
         /// </summary>
-        public ObservableCollection<PrivilegeNode> Privileges { get { return _privilegenode; } }
+        public ObservableCollection<PrivilegeNode> Privileges { get { return _privileges; } }
         public string Sku
         {
             get { return _sku; }
@@ -119,11 +119,11 @@ namespace SitemapHelper
         /// </summary>
         public string Passparams
         {
-            get { return __passparams; }
+            get { return _passparams; }
             set
             {
-                __passparams = value;
-                if (__passparams != null) RaisePropertyChanged("Passparams");
+                _passparams = value;
+                if (_passparams != null) RaisePropertyChanged("Passparams");
             }
         }
         public string DescriptionResourceId
