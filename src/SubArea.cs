@@ -83,10 +83,10 @@ namespace SitemapHelper
         {
             // pTypes is stored as one string without parsing. Repeated calls for the same entity
             // add separate nodes rather than merging them.
-            PrivilegeNode privillegenode = new PrivilegeNode();
-            privillegenode.EntityName = entityName;
-            privillegenode.Privileges = pTypes;
-            _privileges.Add(privillegenode);
+            PrivilegeNode privilegeNode = new PrivilegeNode();
+            privilegeNode.EntityName = entityName;
+            privilegeNode.Privileges = pTypes;
+            _privileges.Add(privilegeNode);
         }
         public ObservableCollection<LocalizedLabel> Titles { get { return _titles; } }
         public ObservableCollection<LocalizedLabel> Descriptions { get { return _descriptions; } }
