@@ -23,8 +23,7 @@ namespace SitemapHelper
                 return attribs[0].Description;
             else
             {
-                string error = string.Format("{0} does not have a DescriptionAttribute.", enumValue);
-                throw new ArgumentException(error);
+                throw new ArgumentException(string.Format("{0} does not have a DescriptionAttribute.", enumValue));
             }
 
         }
